@@ -1,0 +1,6 @@
+namespace Obsalin
+{
+    public partial class FrmAutoscout24Nl : FrmWithCallBack
+    {
+    }
+}
