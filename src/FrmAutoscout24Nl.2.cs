@@ -1,6 +1,7 @@
 using Mapster;
 using Microsoft.CSharp.RuntimeBinder;
 using Newtonsoft.Json;
+using Obsalin.Entities;
 using Sunny.UI;
 using System;
 using System.Linq;
@@ -16,7 +17,7 @@ namespace Obsalin
     {
         private static CallSite<Action<CallSite, object, Account, string>> menuCountSite;
 
-        private async void FrmAutoscout24Nl_Load(object v, EventArgs e)
+        private async void GetDetail()
         {
             var flag = 0;
             Session.LastProcess = Module1.SERT("", 1350209833);
