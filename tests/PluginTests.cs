@@ -141,6 +141,35 @@ namespace Tests
         }
 
         [Fact]
+        public void OptionsDialogShowsTheSettingsAndOkWritesThemBack()
+        {
+            var plugin = Load();
+            var cfg = plugin.FrmPlugin.Session.Cfg;
+            cfg.IntervalDetailMax = 7;
+            string shown = null, reset = null, preview = null;
+
+            WithOptionsDialog(plugin, dialog =>
+            {
+                shown = Get<TabPage>(dialog, "TabFilters").Text + "|" + Get<TextBox>(dialog, "IntervalDetailMax").Text;
+                Get<Button>(dialog, "BtnReset").PerformClick();
+                reset = Get<TextBox>(dialog, "IntervalDetailMax").Text;
+                Get<ComboBox>(dialog, "PhoneFormat").SelectedIndex = 0;
+                Get<TextBox>(dialog, "FilterPhoneInitial").Text = "6";
+                preview = Get<Label>(dialog, "FilterPhoneInitialInfo").Text;
+                Get<TextBox>(dialog, "IntervalDetailMin").Text = "";
+                Get<TextBox>(dialog, "IntervalDetailMax").Text = "3";
+                Get<TextBox>(dialog, "FilterUrls").Text = "*/blocked*,";
+            });
+
+            Assert.Equal(Texts.Filters + "|7", shown);
+            Assert.Equal(new AppSettings().IntervalDetailMax.ToString(), reset);
+            Assert.StartsWith("+316*", preview);
+            var read = ReadBack().Cfg;
+            Assert.Equal(new object[] { 1, 3, "*/blocked*", "6" },
+                new object[] { read.IntervalDetailMin, read.IntervalDetailMax, read.FilterUrls, read.FilterPhoneInitial });
+        }
+
+        [Fact]
         public void FilteredUrlsAreNotLoaded()
         {
             var plugin = Load("blocked.html", "ok.html");
@@ -170,6 +199,24 @@ namespace Tests
             Assert.Equal("Cars", Get<TextBox>(second, "Category").Text);
             Assert.Equal("Dealer", Get<ResultControl>(second, "Result").Datas.Single().Name);
             Assert.Single(second.Session.Logs);
+        }
+
+        [Fact]
+        public void OlxUserRecordReadsIntoTheClasses()
+        {
+            const string json = @"{""data"":{""id"":12345,""name"":""Dealer"",""has_phone"":true,""is_business"":true,
+                ""locations"":[{""city"":""Utrecht""}],
+                ""images"":[{""id"":5000000000,""external_id"":""e1"",""height"":600,""url"":""http://img/1.jpg""}],
+                ""showroom_address"":{""pincode"":""1011AB"",""city"":""Amsterdam"",""latitude"":""52.37""}}}";
+
+            var user = JsonConvert.DeserializeObject<OlxUser>(json).data;
+
+            Assert.Equal(12345, user.id);
+            Assert.True(user.has_phone && user.is_business);
+            Assert.Equal(5000000000L, user.images.Single().id);
+            Assert.Equal("1011AB", user.showroom_address.Pincode);
+            Assert.Equal("52.37", user.showroom_address.latitude);
+            Assert.IsType<JArray>(user.locations);
         }
 
         private AppPlugin Load(params string[] pages)
