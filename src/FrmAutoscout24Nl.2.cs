@@ -163,7 +163,7 @@ namespace Obsalin
                                         Module1.SERT("䃡", 1766342863));
                                     var prefix2 = StringHelper.GetBetween(Session.Cfg.PhoneFormat,
                                         Module1.SERT("ᔀ", 746722603), Module1.SERT("붯", 1331477894));
-                                    if (!phone2.Contains(phone))
+                                    if (string.IsNullOrEmpty(phone) || !phone2.Contains(phone))
                                     {
                                         var regex2 = new Regex(Regex.Escape(prefix2 ?? ""));
                                         if (!string.IsNullOrEmpty(digits2))
@@ -298,8 +298,8 @@ namespace Obsalin
                                                 Module1.SERT("\uA87E", 960211032), StringSplitOptions.None).LastOrDefault();
                                             var handler = new HttpClientHandler();
                                             handler.UseDefaultCredentials = true;
-                                            var client = new HttpClient(handler);
-                                            var response = await client.GetAsync(mapUrl);
+                                            using var client = new HttpClient(handler);
+                                            using var response = await client.GetAsync(mapUrl);
                                             flag = 22;
                                             if (response.IsSuccessStatusCode)
                                             {

@@ -158,7 +158,7 @@ namespace Obsalin
             string ss = "";
             try
             {
-                this.FilterPhoneInitial.Text = this.FilterPhoneInitial.Text.Replace(",", "");
+                this.FilterPhoneInitial.Text = this.FilterPhoneInitial.Text.Replace(" ", "");
                 Session.Cfg.FilterPhoneInitial = this.FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {

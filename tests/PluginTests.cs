@@ -154,7 +154,7 @@ namespace Tests
                 Get<Button>(dialog, "BtnReset").PerformClick();
                 reset = Get<TextBox>(dialog, "IntervalDetailMax").Text;
                 Get<ComboBox>(dialog, "PhoneFormat").SelectedIndex = 0;
-                Get<TextBox>(dialog, "FilterPhoneInitial").Text = "6";
+                Get<TextBox>(dialog, "FilterPhoneInitial").Text = "6,7";
                 preview = Get<Label>(dialog, "FilterPhoneInitialInfo").Text;
                 Get<TextBox>(dialog, "IntervalDetailMin").Text = "";
                 Get<TextBox>(dialog, "IntervalDetailMax").Text = "3";
@@ -163,9 +163,9 @@ namespace Tests
 
             Assert.Equal(Texts.Filters + "|7", shown);
             Assert.Equal(new AppSettings().IntervalDetailMax.ToString(), reset);
-            Assert.StartsWith("+316*", preview);
+            Assert.StartsWith("+316*, +317*", preview);
             var read = ReadBack().Cfg;
-            Assert.Equal(new object[] { 1, 3, "*/blocked*", "6" },
+            Assert.Equal(new object[] { 1, 3, "*/blocked*", "6,7" },
                 new object[] { read.IntervalDetailMin, read.IntervalDetailMax, read.FilterUrls, read.FilterPhoneInitial });
         }
 
