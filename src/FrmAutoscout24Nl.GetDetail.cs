@@ -21,7 +21,7 @@ namespace Obsalin
         {
             var flag = 0;
             Session.LastProcess = Module1.SERT("", 1350209833);
-            var lastFind = "";
+            var lastUrl = "";
             try
             {
                 var progress = new ProgressState();
@@ -42,7 +42,7 @@ namespace Obsalin
                     flag = 3;
                     lead.Dt = current.Adapt<Lead>();
                     index++;
-                    lastFind = lead.Dt.Url;
+                    lastUrl = lead.Dt.Url;
                     AddLog(string.Format(Module1.SERT("", 825916421), BaseConfig<CT>.Current.GetDetail, index,
                             progress.Total, lead.Dt.Name),
                         Module1.SERT("좊좭좥좬", 29870275), true);
@@ -54,8 +54,8 @@ namespace Obsalin
                     }
 
                     flag = 4;
-                    var value = await Driver.FindElementSafe(Module1.SERT("", 1562232378), true);
-                    if (value == null)
+                    var detailElement = await Driver.FindElementSafe(Module1.SERT("", 1562232378), true);
+                    if (detailElement == null)
                     {
                         AddLog(string.Format(Module1.SERT("", 732708680), flag, lead.Dt.Url,
                                 BaseConfig<CT>.Current.DetailDataNotFound),
@@ -65,20 +65,20 @@ namespace Obsalin
                     else
                     {
                         flag = 5;
-                        var name = "";
-                        var htmlElement = await Driver.FindElementSafe(Module1.SERT("", 430403706), true);
-                        if (htmlElement != null)
+                        var userLink = "";
+                        var userLinkElement = await Driver.FindElementSafe(Module1.SERT("", 430403706), true);
+                        if (userLinkElement != null)
                         {
-                            await htmlElement.ScrollIntoViewIfNeededAsync();
-                            name = await htmlElement.EvaluateFunctionAsync<string>(
-                                Module1.SERT("ﰿﱺﱧﱤﱺﰿﱴﰲﰨﰿﰼ", 794754138), htmlElement);
-                            lead.Dt.ExtId = StringHelper.GetBetween(name,
+                            await userLinkElement.ScrollIntoViewIfNeededAsync();
+                            userLink = await userLinkElement.EvaluateFunctionAsync<string>(
+                                Module1.SERT("ﰿﱺﱧﱤﱺﰿﱴﰲﰨﰿﰼ", 794754138), userLinkElement);
+                            lead.Dt.ExtId = StringHelper.GetBetween(userLink,
                                 Module1.SERT("byId:", 1883167549),
                                 Module1.SERT("}", 1813935672)).Trim();
                         }
 
                         flag = 7;
-                        if (string.IsNullOrEmpty(name))
+                        if (string.IsNullOrEmpty(userLink))
                         {
                             AddLog(string.Format(Module1.SERT("", 2121644793), flag, lead.Dt.Url,
                                     BaseConfig<CT>.Current.LinkToUserNotFound),
@@ -100,7 +100,7 @@ namespace Obsalin
 
                         if (global::Extensions.IsNullOrEmpty(lead.Dt.ExtId))
                         {
-                            var baseUri = await value.GetBaseUriAsync();
+                            var baseUri = await detailElement.GetBaseUriAsync();
                             lead.Dt.ExtId = StringEx.SplitLast(baseUri, Module1.SERT("馿", 113154450), false);
                         }
 
@@ -237,16 +237,16 @@ namespace Obsalin
                                 flag = 16;
                                 if (global::Extensions.IsNotNullOrEmpty(lead.Dt.Reviews))
                                 {
-                                    var value4 = await Driver.FindElementSafe(Module1.SERT("", 1073472553), true);
-                                    if (value4 != null)
+                                    var ratingHoverElement = await Driver.FindElementSafe(Module1.SERT("", 1073472553), true);
+                                    if (ratingHoverElement != null)
                                     {
-                                        await value4.HoverAsync();
-                                        await value4.HoverAsync();
-                                        var value5 = await Driver.FindElementSafe(Module1.SERT("", 1987105950), true);
-                                        if (value5 != null)
+                                        await ratingHoverElement.HoverAsync();
+                                        await ratingHoverElement.HoverAsync();
+                                        var ratingElement = await Driver.FindElementSafe(Module1.SERT("", 1987105950), true);
+                                        if (ratingElement != null)
                                         {
-                                            lead.Dt.Rating = await value5.EvaluateFunctionAsync<string>(
-                                                Module1.SERT("", 2074001670), value5);
+                                            lead.Dt.Rating = await ratingElement.EvaluateFunctionAsync<string>(
+                                                Module1.SERT("", 2074001670), ratingElement);
                                         }
                                     }
                                 }
@@ -254,9 +254,9 @@ namespace Obsalin
 
                             flag = 17;
                             var blocked = false;
-                            if (!global::Extensions.IsNullOrEmpty(name))
+                            if (!global::Extensions.IsNullOrEmpty(userLink))
                             {
-                                await Browser.NavigateAndWaitAsync(name, 30000);
+                                await Browser.NavigateAndWaitAsync(userLink, 30000);
                                 var blockedElement = await Driver.FindElementSafe(Module1.SERT("", 1566075735), true);
                                 if (blockedElement != null)
                                 {
@@ -267,24 +267,24 @@ namespace Obsalin
                                 else
                                 {
                                     flag = 18;
-                                    var value2 = await Driver.WaitElementSafe(Module1.SERT("", 1097487815), true, 30000);
-                                    if (value2 != null)
+                                    var userPageElement = await Driver.WaitElementSafe(Module1.SERT("", 1097487815), true, 30000);
+                                    if (userPageElement != null)
                                     {
-                                        await value2.ScrollIntoViewIfNeededAsync();
+                                        await userPageElement.ScrollIntoViewIfNeededAsync();
                                         flag = 19;
-                                        var value6 = await Driver.FindElementSafe(Module1.SERT("", 1034276046), true);
-                                        if (value6 != null)
+                                        var websiteElement = await Driver.FindElementSafe(Module1.SERT("", 1034276046), true);
+                                        if (websiteElement != null)
                                         {
-                                            lead.Dt.Website = await value6.EvaluateFunctionAsync<string>(
-                                                Module1.SERT("", 1160402897), value6);
+                                            lead.Dt.Website = await websiteElement.EvaluateFunctionAsync<string>(
+                                                Module1.SERT("", 1160402897), websiteElement);
                                         }
 
                                         flag = 20;
-                                        var value7 = await Driver.FindElementSafe(Module1.SERT("", 2139641720), true);
-                                        if (value7 != null)
+                                        var emailElement = await Driver.FindElementSafe(Module1.SERT("", 2139641720), true);
+                                        if (emailElement != null)
                                         {
-                                            var email = await value7.EvaluateFunctionAsync<string>(
-                                                Module1.SERT("", 1762934012), value7);
+                                            var email = await emailElement.EvaluateFunctionAsync<string>(
+                                                Module1.SERT("", 1762934012), emailElement);
                                             lead.Dt.Email = email.Replace(Module1.SERT("", 1070253346), "");
                                         }
 
@@ -393,8 +393,8 @@ namespace Obsalin
                 SaveSession(false);
                 flag = 24;
                 var timeout = 10000;
-                var completed = 0;
-                while (completed < timeout / 100)
+                var polls = 0;
+                while (polls < timeout / 100)
                 {
                     if (Result.Datas.Where(x => x.Progres < 2).Count() == 0)
                     {
@@ -402,16 +402,16 @@ namespace Obsalin
                     }
 
                     await Task.Delay(100);
-                    completed++;
+                    polls++;
                 }
 
                 flag = 25;
-                Browser.WebView.CoreWebView2.Navigate(lastFind);
-                var fmt = BaseConfig<CT>.Current.Completed.Replace(
+                Browser.WebView.CoreWebView2.Navigate(lastUrl);
+                var message = BaseConfig<CT>.Current.Completed.Replace(
                     Module1.SERT("सगबबयऍढमदा", 150014275),
                     ToolName);
-                AddLog(fmt, Module1.SERT("", 478104397), true);
-                ShowSuccessDialog(fmt, true);
+                AddLog(message, Module1.SERT("", 478104397), true);
+                ShowSuccessDialog(message, true);
             }
             catch (Exception ex)
             {
