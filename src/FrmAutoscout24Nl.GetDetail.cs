@@ -363,7 +363,7 @@ namespace Obsalin
 
                                 menuCountSite.Target(menuCountSite, FrmMenu, Account, Result.Datas.Count.ToString());
                                 flag = 20;
-                                Invoke(new Action(() => { Progres.Value = Progres.Value + 1; }));
+                                Invoke(new Action(UpdateValueProgress));
                                 flag = 21;
                                 if (Session.IsDebug)
                                 {
