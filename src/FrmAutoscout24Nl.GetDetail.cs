@@ -98,10 +98,10 @@ namespace Obsalin
                             lead.Dt.Name = Module1.SERT("⺌⺣⺢⺣⺴⺠⺢⺸⺾", 1506684621);
                         }
 
-                        if (global::Extensions.IsNullOrEmpty(lead.Dt.ExtId))
+                        if (lead.Dt.ExtId.IsNullOrEmpty())
                         {
                             var baseUri = await detailElement.GetBaseUriAsync();
-                            lead.Dt.ExtId = StringEx.SplitLast(baseUri, Module1.SERT("馿", 113154450), false);
+                            lead.Dt.ExtId = baseUri.SplitLast(Module1.SERT("馿", 113154450), false);
                         }
 
                         flag = 9;
@@ -123,11 +123,11 @@ namespace Obsalin
                             {
                                 phone = await phoneElement.EvaluateFunctionAsync<string>(
                                     Module1.SERT("", 2115616351), phoneElement);
-                                phone = global::Extensions.ReplaceByEmpty(phone, Module1.SERT("嘟嘎嘇噑", 1418876523));
+                                phone = phone.ReplaceByEmpty(Module1.SERT("嘟嘎嘇噑", 1418876523));
                                 flag = 9;
                                 if (!string.IsNullOrEmpty(phone))
                                 {
-                                    var digits = global::Extensions.ReplaceByEmpty(phone,
+                                    var digits = phone.ReplaceByEmpty(
                                         Module1.SERT("諌", 1767934689),
                                         Module1.SERT("ẫ", 865672832),
                                         Module1.SERT("\uDF24", 303030020),
@@ -150,11 +150,11 @@ namespace Obsalin
                             {
                                 phone2 = await phone2Element.EvaluateFunctionAsync<string>(
                                     Module1.SERT("", 1253038601), phone2Element);
-                                phone2 = global::Extensions.ReplaceByEmpty(phone2, Module1.SERT("뭖뭇뭎묘", 1673902882));
+                                phone2 = phone2.ReplaceByEmpty(Module1.SERT("뭖뭇뭎묘", 1673902882));
                                 flag = 11;
                                 if (!string.IsNullOrEmpty(phone2))
                                 {
-                                    var digits2 = global::Extensions.ReplaceByEmpty(phone2,
+                                    var digits2 = phone2.ReplaceByEmpty(
                                         Module1.SERT("贘", 2006682933),
                                         Module1.SERT("ꊎ", 1520476837),
                                         Module1.SERT("嶸", 1619680664),
@@ -207,21 +207,21 @@ namespace Obsalin
                                 address = await addressElement.GetInnerTextAsync();
                                 if (address.Contains(Module1.SERT("䡕", 1681279071)))
                                 {
-                                    lead.Dt.Address = StringEx.SplitFirst(address, Module1.SERT("鴯鴉", 1722391811), false);
-                                    var lastLine = StringEx.SplitLast(address, Module1.SERT("븹", 1212333619), false);
-                                    var parts = global::Extensions.Split(lastLine, Module1.SERT("၃", 1762070627),
+                                    lead.Dt.Address = address.SplitFirst(Module1.SERT("鴯鴉", 1722391811), false);
+                                    var lastLine = address.SplitLast(Module1.SERT("븹", 1212333619), false);
+                                    var parts = lastLine.Split(Module1.SERT("၃", 1762070627),
                                         StringSplitOptions.None);
                                     lead.Dt.Postal = string.Concat(parts[0], Module1.SERT("ҏ", 357827759), parts[1]);
-                                    var rest = global::Extensions.GetAfter(address, lead.Dt.Postal);
-                                    lead.Dt.City = StringEx.SplitFirst(rest, Module1.SERT("\uEAF5", 1887300313), false);
+                                    var rest = address.GetAfter(lead.Dt.Postal);
+                                    lead.Dt.City = rest.SplitFirst(Module1.SERT("\uEAF5", 1887300313), false);
                                 }
                                 else
                                 {
-                                    var parts = global::Extensions.Split(address, Module1.SERT("٨", 555025992),
+                                    var parts = address.Split(Module1.SERT("٨", 555025992),
                                         StringSplitOptions.None);
                                     lead.Dt.Postal = parts[0];
-                                    var rest = global::Extensions.GetAfter(address, lead.Dt.Postal);
-                                    lead.Dt.City = StringEx.SplitFirst(rest, Module1.SERT("乤", 460607048), false);
+                                    var rest = address.GetAfter(lead.Dt.Postal);
+                                    lead.Dt.City = rest.SplitFirst(Module1.SERT("乤", 460607048), false);
                                 }
                             }
 
@@ -232,10 +232,10 @@ namespace Obsalin
                             {
                                 var reviews = await reviewsElement.EvaluateFunctionAsync<string>(
                                     Module1.SERT("", 360201265), reviewsElement);
-                                lead.Dt.Reviews = global::Extensions.Split(reviews, Module1.SERT("ꦲ", 1490856338),
+                                lead.Dt.Reviews = reviews.Split(Module1.SERT("ꦲ", 1490856338),
                                     StringSplitOptions.None).FirstOrDefault();
                                 flag = 16;
-                                if (global::Extensions.IsNotNullOrEmpty(lead.Dt.Reviews))
+                                if (lead.Dt.Reviews.IsNotNullOrEmpty())
                                 {
                                     var ratingHoverElement = await Driver.FindElementSafe(Module1.SERT("", 1073472553), true);
                                     if (ratingHoverElement != null)
@@ -254,7 +254,7 @@ namespace Obsalin
 
                             flag = 17;
                             var blocked = false;
-                            if (!global::Extensions.IsNullOrEmpty(userLink))
+                            if (!userLink.IsNullOrEmpty())
                             {
                                 await Browser.NavigateAndWaitAsync(userLink, 30000);
                                 var blockedElement = await Driver.FindElementSafe(Module1.SERT("", 1566075735), true);
@@ -294,7 +294,7 @@ namespace Obsalin
                                         {
                                             var mapUrl = await mapElement.EvaluateFunctionAsync<string>(
                                                 Module1.SERT("", 2093233636), mapElement);
-                                            var mapAddress = global::Extensions.Split(mapUrl,
+                                            var mapAddress = mapUrl.Split(
                                                 Module1.SERT("\uA87E", 960211032), StringSplitOptions.None).LastOrDefault();
                                             var handler = new HttpClientHandler();
                                             handler.UseDefaultCredentials = true;
@@ -309,9 +309,9 @@ namespace Obsalin
                                                     Module1.SERT("臖", 1165197707));
                                                 if (!string.IsNullOrEmpty(coordinates))
                                                 {
-                                                    var latitude = global::Extensions.Split(coordinates,
+                                                    var latitude = coordinates.Split(
                                                         Module1.SERT("迏", 47681507), StringSplitOptions.None).FirstOrDefault();
-                                                    var longitude = global::Extensions.Split(coordinates,
+                                                    var longitude = coordinates.Split(
                                                         Module1.SERT("䐖", 80823354), StringSplitOptions.None).LastOrDefault();
                                                     lead.Dt.Latitude = latitude;
                                                     lead.Dt.Longitude = longitude;
