@@ -303,7 +303,7 @@ namespace Obsalin
             this.Tab1.BringToFront();
             this.Name = "FrmAutoscout24NlSetting";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Load += new System.EventHandler(this.FrmInstagramSetting_Load);
+            this.Load += new System.EventHandler(this.FrmAutoscout24NlSetting_Load);
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             this.Tab1.ResumeLayout(false);
             this.TabOptions.ResumeLayout(false);
