@@ -155,7 +155,7 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            string ss = "";
+            string preview = "";
             try
             {
                 this.FilterPhoneInitial.Text = this.FilterPhoneInitial.Text.Replace(" ", "");
@@ -165,13 +165,13 @@ namespace Obsalin
                     var format = StringHelper.GetBetween(PhoneFormat.Text, "[", "]");
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var phs = FilterPhoneInitial.Text.Split(new[] { "," }, StringSplitOptions.None);
-                        var pche = new List<string>();
-                        foreach (string ph in phs)
+                        var initials = FilterPhoneInitial.Text.Split(new[] { "," }, StringSplitOptions.None);
+                        var patterns = new List<string>();
+                        foreach (string initial in initials)
                         {
-                            pche.Add(format + ph + "*");
+                            patterns.Add(format + initial + "*");
                         }
-                        ss = String.Join(", ", pche);
+                        preview = String.Join(", ", patterns);
                     }
                 }
             }
@@ -179,7 +179,7 @@ namespace Obsalin
             {
                 App.Debug("SetFilterPhoneInitial(): " + ex.Message, "2023-12-17 12:50");
             }
-            FilterPhoneInitialInfo.Text = $"{ss} => {Sunny.UI.BaseConfig<CT>.Current.PhoneInitial}";
+            FilterPhoneInitialInfo.Text = $"{preview} => {Sunny.UI.BaseConfig<CT>.Current.PhoneInitial}";
         }
 
         protected override void Dispose(bool disposing)
