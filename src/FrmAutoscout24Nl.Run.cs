@@ -45,7 +45,7 @@ namespace Obsalin
         {
             Session.Category = Category.Text;
             Session.LastProcess = "Mobile.de";
-            ChangeNotProcessing();
+            StartProcessing();
         }
 
         public void ResetCount()
@@ -106,7 +106,7 @@ namespace Obsalin
 
         private void BtnContinue_Click(object sender, EventArgs e)
         {
-            ChangeNotProcessing();
+            StartProcessing();
         }
 
         private void BtnOtherOptions_Click(object sender, EventArgs e)

@@ -6,7 +6,7 @@ namespace Obsalin
 {
     public partial class FrmAutoscout24Nl : FrmWithCallBack
     {
-        private void ChangeNotProcessing()
+        private void StartProcessing()
         {
             BtnContinue.Visible = false;
             if (Session.LastProcess == "Mobile.de")
